@@ -562,11 +562,12 @@ ViStatus agu2121_revision_query(ViSession vi, char *driverRevision, char *firmwa
 
 ViStatus agu2121_error_message(ViSession vi, ViStatus code, char *text) {
   Session *s = NULL;
+  const char *known = message(code);
   ViStatus status = vi ? begin(vi, &s) : (pthread_mutex_lock(&mutex), SUCCESS);
   if (!status && !text) status = ERROR_NULL_POINTER;
   if (!status) {
-    strcpy(text, message(code) ? message(code) : "Unknown status code");
-    if (!message(code)) status = WARN_UNKNOWN_STATUS_CODE;
+    strcpy(text, known ? known : "Unknown status code");
+    if (!known) status = WARN_UNKNOWN_STATUS_CODE;
   }
   return end(s, status);
 }
@@ -575,7 +576,9 @@ ViStatus agu2121_error_message(ViSession vi, ViStatus code, char *text) {
  * leaves the error in place so that it can be read with a buffer of that size. */
 ViStatus agu2121_GetError(ViSession vi, ViStatus *code, ViInt32 bufSize, char *description) {
   Session *s;
-  ViStatus status = begin(vi, &s), *error = s ? &s->error : &process_error;
+  ViStatus status, *error;
+  begin(vi, &s);
+  error = s ? &s->error : &process_error;
   if (!code) return end(s, ERROR_NULL_POINTER);
   *code = *error;
   status = sized(*error ? message(*error) : "", bufSize, description);
