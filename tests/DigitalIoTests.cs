@@ -1,5 +1,4 @@
 using System.Threading;
-using System.Threading.Tasks;
 using Xunit;
 
 public unsafe class DigitalIoTests : DriverTest {
@@ -84,18 +83,21 @@ public unsafe class DigitalIoTests : DriverTest {
       Assert.Equal(Code("WARN_WAIT_FOR_EDGE_DETECTION_EVENT_TMO"), Module.CSharp_agu2121_WaitForEdgeDetectionEvent(vi, 0, 2, taken, &actual));
     }
 
-    Task<(int, int)> wait = Task.Run(() => WaitWithNoLimit(vi));
+    (int, int) result = (-1, -1);
+    var wait = new Thread(() => result = WaitWithNoLimit(vi)) { IsBackground = true };
+    wait.Start();
     Thread.Sleep(100);
     Assert.Equal(0, Module.CSharp_agu2121_WriteByte(vi, S("DO1"), 0));  // falling 0x3, of which 0x2 is watched
-    Assert.True(wait.Wait(5000));
-    Assert.Equal((0, 0x2), wait.Result);
+    Assert.True(wait.Join(5000));
+    Assert.Equal((0, 0x2), result);
 
-    wait = Task.Run(() => WaitWithNoLimit(vi));
-    for (int tries = 0; tries < 100 && !wait.Wait(50); tries++) {  // an abort before the wait starts does nothing
+    wait = new Thread(() => result = WaitWithNoLimit(vi)) { IsBackground = true };
+    wait.Start();
+    for (int tries = 0; tries < 100 && !wait.Join(50); tries++) {  // an abort before the wait starts does nothing
       Assert.Equal(0, Module.CSharp_agu2121_AbortWaitForEdgeDetectionEvent(vi));
     }
-    Assert.True(wait.IsCompleted);
-    Assert.Equal(Code("ERROR_WAIT_FOR_EDGE_DETECTION_EVENT_FAILED"), wait.Result.Item1);
+    Assert.False(wait.IsAlive);
+    Assert.Equal(Code("ERROR_WAIT_FOR_EDGE_DETECTION_EVENT_FAILED"), result.Item1);
 
     Assert.Equal(0, Module.CSharp_agu2121_ConfigureEdgeDetectionEnabled(vi, S("DI1"), 0));
     Assert.Equal(Code("ERROR_WAIT_FOR_EDGE_DETECTION_EVENT_FAILED"), WaitWithNoLimit(vi).Item1);

@@ -1,4 +1,4 @@
-using System.Threading.Tasks;
+using System.Threading;
 using Xunit;
 
 public unsafe class SessionTests : DriverTest {
@@ -46,15 +46,17 @@ public unsafe class SessionTests : DriverTest {
     Assert.Equal(0, Module.CSharp_agu2121_LockSession(vi, &held));  // already held: no second level
     Assert.Equal(0, Module.CSharp_agu2121_LockSession(vi, &again));  // a second level of the same thread
 
-    Task<int> other = Task.Run(() => LockAndUnlock(vi));
-    Assert.False(other.Wait(200));
+    int result = -1;
+    var other = new Thread(() => result = LockAndUnlock(vi)) { IsBackground = true };
+    other.Start();
+    Assert.False(other.Join(200));
     Assert.Equal(0, Module.CSharp_agu2121_UnlockSession(vi, &again));
     Assert.Equal(0, again);
-    Assert.False(other.Wait(200));
+    Assert.False(other.Join(200));
     Assert.Equal(0, Module.CSharp_agu2121_UnlockSession(vi, &held));
     Assert.Equal(0, held);
-    Assert.True(other.Wait(5000));
-    Assert.Equal(0, other.Result);
+    Assert.True(other.Join(5000));
+    Assert.Equal(0, result);
   }
 
   private static int LockAndUnlock(uint session) {
