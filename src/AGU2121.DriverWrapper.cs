@@ -15,227 +15,227 @@ internal class Module {
   /// </summary>
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_init")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_init(sbyte* p0, ushort p1, ushort p2, uint* p3);
+  public static extern unsafe int agu2121_init(sbyte* resourceName, ushort idQuery, ushort reset, uint* vi);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_InitWithOptions")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_InitWithOptions(sbyte* p0, ushort p1, ushort p2, sbyte* p3, uint* p4);
+  public static extern unsafe int agu2121_InitWithOptions(sbyte* resourceName, ushort idQuery, ushort reset, sbyte* optionString, uint* vi);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_close")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern int agu2121_close(uint p0);
+  public static extern int agu2121_close(uint vi);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_SetAttributeViBoolean")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_SetAttributeViBoolean(uint p0, sbyte* p1, uint p2, ushort p3);
+  public static extern unsafe int agu2121_SetAttributeViBoolean(uint vi, sbyte* channelName, uint attributeId, ushort value);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_SetAttributeViInt32")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_SetAttributeViInt32(uint p0, sbyte* p1, uint p2, int p3);
+  public static extern unsafe int agu2121_SetAttributeViInt32(uint vi, sbyte* channelName, uint attributeId, int value);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_SetAttributeViReal64")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_SetAttributeViReal64(uint p0, sbyte* p1, uint p2, double p3);
+  public static extern unsafe int agu2121_SetAttributeViReal64(uint vi, sbyte* channelName, uint attributeId, double value);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_SetAttributeViSession")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_SetAttributeViSession(uint p0, sbyte* p1, uint p2, uint p3);
+  public static extern unsafe int agu2121_SetAttributeViSession(uint vi, sbyte* channelName, uint attributeId, uint value);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_SetAttributeViString")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_SetAttributeViString(uint p0, sbyte* p1, uint p2, sbyte* p3);
+  public static extern unsafe int agu2121_SetAttributeViString(uint vi, sbyte* channelName, uint attributeId, sbyte* value);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_GetAttributeViBoolean")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_GetAttributeViBoolean(uint p0, sbyte* p1, uint p2, ushort* p3);
+  public static extern unsafe int agu2121_GetAttributeViBoolean(uint vi, sbyte* channelName, uint attributeId, ushort* value);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_GetAttributeViInt32")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_GetAttributeViInt32(uint p0, sbyte* p1, uint p2, int* p3);
+  public static extern unsafe int agu2121_GetAttributeViInt32(uint vi, sbyte* channelName, uint attributeId, int* value);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_GetAttributeViReal64")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_GetAttributeViReal64(uint p0, sbyte* p1, uint p2, double* p3);
+  public static extern unsafe int agu2121_GetAttributeViReal64(uint vi, sbyte* channelName, uint attributeId, double* value);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_GetAttributeViSession")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_GetAttributeViSession(uint p0, sbyte* p1, uint p2, uint* p3);
+  public static extern unsafe int agu2121_GetAttributeViSession(uint vi, sbyte* channelName, uint attributeId, uint* value);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_GetAttributeViString")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_GetAttributeViString(uint p0, sbyte* p1, uint p2, int p3, sbyte* p4);
+  public static extern unsafe int agu2121_GetAttributeViString(uint vi, sbyte* channelName, uint attributeId, int bufferSize, sbyte* value);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_self_test")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_self_test(uint p0, short* p1, sbyte* p2);
+  public static extern unsafe int agu2121_self_test(uint vi, short* testResult, sbyte* testMessage);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_reset")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern int agu2121_reset(uint p0);
+  public static extern int agu2121_reset(uint vi);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_ResetWithDefaults")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern int agu2121_ResetWithDefaults(uint p0);
+  public static extern int agu2121_ResetWithDefaults(uint vi);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_Disable")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern int agu2121_Disable(uint p0);
+  public static extern int agu2121_Disable(uint vi);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_revision_query")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_revision_query(uint p0, sbyte* p1, sbyte* p2);
+  public static extern unsafe int agu2121_revision_query(uint vi, sbyte* driverRevision, sbyte* firmwareRevision);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_error_query")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_error_query(uint p0, int* p1, sbyte* p2);
+  public static extern unsafe int agu2121_error_query(uint vi, int* errorCode, sbyte* errorMessage);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_error_message")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_error_message(uint p0, int p1, sbyte* p2);
+  public static extern unsafe int agu2121_error_message(uint vi, int statusCode, sbyte* message);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_GetError")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_GetError(uint p0, int* p1, int p2, sbyte* p3);
+  public static extern unsafe int agu2121_GetError(uint vi, int* errorCode, int bufferSize, sbyte* description);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_ClearError")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern int agu2121_ClearError(uint p0);
+  public static extern int agu2121_ClearError(uint vi);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_LockSession")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_LockSession(uint p0, ushort* p1);
+  public static extern unsafe int agu2121_LockSession(uint vi, ushort* callerHasLock);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_UnlockSession")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_UnlockSession(uint p0, ushort* p1);
+  public static extern unsafe int agu2121_UnlockSession(uint vi, ushort* callerHasLock);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_InvalidateAllAttributes")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern int agu2121_InvalidateAllAttributes(uint p0);
+  public static extern int agu2121_InvalidateAllAttributes(uint vi);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_WriteBit")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_WriteBit(uint p0, sbyte* p1, int p2, int p3);
+  public static extern unsafe int agu2121_WriteBit(uint vi, sbyte* outputChannel, int bitIndex, int value);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_WriteByte")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_WriteByte(uint p0, sbyte* p1, int p2);
+  public static extern unsafe int agu2121_WriteByte(uint vi, sbyte* outputChannel, int value);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_WriteWord")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_WriteWord(uint p0, sbyte* p1, int p2);
+  public static extern unsafe int agu2121_WriteWord(uint vi, sbyte* outputChannel, int value);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_WriteLongWord")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_WriteLongWord(uint p0, sbyte* p1, int p2);
+  public static extern unsafe int agu2121_WriteLongWord(uint vi, sbyte* outputChannel, int value);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_ClearStatus")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern int agu2121_ClearStatus(uint p0);
+  public static extern int agu2121_ClearStatus(uint vi);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_ConfigureServiceRequest")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern int agu2121_ConfigureServiceRequest(uint p0, int p1);
+  public static extern int agu2121_ConfigureServiceRequest(uint vi, int reasons);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_GetRegister")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_GetRegister(uint p0, int p1, int p2, int* p3);
+  public static extern unsafe int agu2121_GetRegister(uint vi, int register, int subRegister, int* value);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_SetRegister")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern int agu2121_SetRegister(uint p0, int p1, int p2, int p3);
+  public static extern int agu2121_SetRegister(uint vi, int register, int subRegister, int value);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_QueryLastBit")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_QueryLastBit(uint p0, sbyte* p1, int p2, int* p3);
+  public static extern unsafe int agu2121_QueryLastBit(uint vi, sbyte* outputChannel, int bitIndex, int* value);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_QueryLastByte")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_QueryLastByte(uint p0, sbyte* p1, int* p2);
+  public static extern unsafe int agu2121_QueryLastByte(uint vi, sbyte* outputChannel, int* value);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_QueryLastWord")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_QueryLastWord(uint p0, sbyte* p1, int* p2);
+  public static extern unsafe int agu2121_QueryLastWord(uint vi, sbyte* outputChannel, int* value);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_QueryLastLongWord")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_QueryLastLongWord(uint p0, sbyte* p1, int* p2);
+  public static extern unsafe int agu2121_QueryLastLongWord(uint vi, sbyte* outputChannel, int* value);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_ReadBit")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_ReadBit(uint p0, sbyte* p1, int p2, int* p3);
+  public static extern unsafe int agu2121_ReadBit(uint vi, sbyte* inputChannel, int bitIndex, int* value);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_ReadByte")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_ReadByte(uint p0, sbyte* p1, int* p2);
+  public static extern unsafe int agu2121_ReadByte(uint vi, sbyte* inputChannel, int* value);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_ReadWord")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_ReadWord(uint p0, sbyte* p1, int* p2);
+  public static extern unsafe int agu2121_ReadWord(uint vi, sbyte* inputChannel, int* value);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_ReadLongWord")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_ReadLongWord(uint p0, sbyte* p1, int* p2);
+  public static extern unsafe int agu2121_ReadLongWord(uint vi, sbyte* inputChannel, int* value);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_ConfigureDigitalFilterInterval")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_ConfigureDigitalFilterInterval(uint p0, sbyte* p1, double p2);
+  public static extern unsafe int agu2121_ConfigureDigitalFilterInterval(uint vi, sbyte* inputChannel, double interval);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_ConfigureDigitalFilterEnabled")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_ConfigureDigitalFilterEnabled(uint p0, sbyte* p1, ushort p2);
+  public static extern unsafe int agu2121_ConfigureDigitalFilterEnabled(uint vi, sbyte* inputChannel, ushort enabled);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_ConfigureEdgeDetection")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_ConfigureEdgeDetection(uint p0, sbyte* p1, int p2, int p3);
+  public static extern unsafe int agu2121_ConfigureEdgeDetection(uint vi, sbyte* inputChannel, int positiveMask, int negativeMask);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_ConfigureEdgeDetectionEnabled")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_ConfigureEdgeDetectionEnabled(uint p0, sbyte* p1, ushort p2);
+  public static extern unsafe int agu2121_ConfigureEdgeDetectionEnabled(uint vi, sbyte* inputChannel, ushort enabled);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_ConfigurePowerupState")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_ConfigurePowerupState(uint p0, sbyte* p1, int p2);
+  public static extern unsafe int agu2121_ConfigurePowerupState(uint vi, sbyte* outputChannel, int state);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_ConfigureWatchdogState")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_ConfigureWatchdogState(uint p0, sbyte* p1, int p2);
+  public static extern unsafe int agu2121_ConfigureWatchdogState(uint vi, sbyte* outputChannel, int state);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_ConfigureWatchdogTimeout")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_ConfigureWatchdogTimeout(uint p0, sbyte* p1, double p2);
+  public static extern unsafe int agu2121_ConfigureWatchdogTimeout(uint vi, sbyte* outputChannel, double timeout);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_ConfigureWatchdogEnabled")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_ConfigureWatchdogEnabled(uint p0, sbyte* p1, ushort p2);
+  public static extern unsafe int agu2121_ConfigureWatchdogEnabled(uint vi, sbyte* outputChannel, ushort enabled);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_ResetWatchdog")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_ResetWatchdog(uint p0, sbyte* p1);
+  public static extern unsafe int agu2121_ResetWatchdog(uint vi, sbyte* outputChannel);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_AbortWaitForEdgeDetectionEvent")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern int agu2121_AbortWaitForEdgeDetectionEvent(uint p0);
+  public static extern int agu2121_AbortWaitForEdgeDetectionEvent(uint vi);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_WaitForEdgeDetectionEvent")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_WaitForEdgeDetectionEvent(uint p0, int p1, int p2, int* p3, int* p4);
+  public static extern unsafe int agu2121_WaitForEdgeDetectionEvent(uint vi, int maxTimeMilliseconds, int arraySize, int* results, int* actualSize);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_GetInputChannelName")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_GetInputChannelName(uint p0, int p1, int p2, sbyte* p3);
+  public static extern unsafe int agu2121_GetInputChannelName(uint vi, int index, int bufferSize, sbyte* name);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_GetOutputChannelName")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_GetOutputChannelName(uint p0, int p1, int p2, sbyte* p3);
+  public static extern unsafe int agu2121_GetOutputChannelName(uint vi, int index, int bufferSize, sbyte* name);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_WriteInstrumentData")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_WriteInstrumentData(uint p0, sbyte* p1);
+  public static extern unsafe int agu2121_WriteInstrumentData(uint vi, sbyte* command);
 
   [DllImport("c:\\Program Files (x86)\\IVI Foundation\\IVI\\bin\\AgU2121_64.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint="agu2121_ReadInstrumentData")]
   [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe int agu2121_ReadInstrumentData(uint p0, int p1, sbyte* p2, int* p3);
+  public static extern unsafe int agu2121_ReadInstrumentData(uint vi, int bufferSize, sbyte* buffer, int* actualSize);
 
   /// <summary>
   /// The constant getters below return literals copied from the driver header. If the native
@@ -617,107 +617,107 @@ internal class Module {
   /// The wrappers hold no state and add no checks. Pointer arguments must stay pinned and valid
   /// until the call returns, and string arguments must be null-terminated 8-bit text.
   /// </summary>
-  public static unsafe int CSharp_agu2121_init(sbyte* jarg1, ushort jarg2, ushort jarg3, uint* jarg4) {
-    return agu2121_init(jarg1, jarg2, jarg3, jarg4);
+  public static unsafe int CSharp_agu2121_init(sbyte* resourceName, ushort idQuery, ushort reset, uint* vi) {
+    return agu2121_init(resourceName, idQuery, reset, vi);
   }
 
-  public static unsafe int CSharp_agu2121_InitWithOptions(sbyte* jarg1, ushort jarg2, ushort jarg3, sbyte* jarg4, uint* jarg5) {
-    return agu2121_InitWithOptions(jarg1, jarg2, jarg3, jarg4, jarg5);
+  public static unsafe int CSharp_agu2121_InitWithOptions(sbyte* resourceName, ushort idQuery, ushort reset, sbyte* optionString, uint* vi) {
+    return agu2121_InitWithOptions(resourceName, idQuery, reset, optionString, vi);
   }
 
-  public static int CSharp_agu2121_close(uint jarg1) {
-    return agu2121_close(jarg1);
+  public static int CSharp_agu2121_close(uint vi) {
+    return agu2121_close(vi);
   }
 
-  public static unsafe int CSharp_agu2121_SetAttributeViBoolean(uint jarg1, sbyte* jarg2, uint jarg3, ushort jarg4) {
-    return agu2121_SetAttributeViBoolean(jarg1, jarg2, jarg3, jarg4);
+  public static unsafe int CSharp_agu2121_SetAttributeViBoolean(uint vi, sbyte* channelName, uint attributeId, ushort value) {
+    return agu2121_SetAttributeViBoolean(vi, channelName, attributeId, value);
   }
 
-  public static unsafe int CSharp_agu2121_SetAttributeViInt32(uint jarg1, sbyte* jarg2, uint jarg3, int jarg4) {
-    return agu2121_SetAttributeViInt32(jarg1, jarg2, jarg3, jarg4);
+  public static unsafe int CSharp_agu2121_SetAttributeViInt32(uint vi, sbyte* channelName, uint attributeId, int value) {
+    return agu2121_SetAttributeViInt32(vi, channelName, attributeId, value);
   }
 
-  public static unsafe int CSharp_agu2121_SetAttributeViReal64(uint jarg1, sbyte* jarg2, uint jarg3, double jarg4) {
-    return agu2121_SetAttributeViReal64(jarg1, jarg2, jarg3, jarg4);
+  public static unsafe int CSharp_agu2121_SetAttributeViReal64(uint vi, sbyte* channelName, uint attributeId, double value) {
+    return agu2121_SetAttributeViReal64(vi, channelName, attributeId, value);
   }
 
-  public static unsafe int CSharp_agu2121_SetAttributeViSession(uint jarg1, sbyte* jarg2, uint jarg3, uint jarg4) {
-    return agu2121_SetAttributeViSession(jarg1, jarg2, jarg3, jarg4);
+  public static unsafe int CSharp_agu2121_SetAttributeViSession(uint vi, sbyte* channelName, uint attributeId, uint value) {
+    return agu2121_SetAttributeViSession(vi, channelName, attributeId, value);
   }
 
-  public static unsafe int CSharp_agu2121_SetAttributeViString(uint jarg1, sbyte* jarg2, uint jarg3, sbyte* jarg4) {
-    return agu2121_SetAttributeViString(jarg1, jarg2, jarg3, jarg4);
+  public static unsafe int CSharp_agu2121_SetAttributeViString(uint vi, sbyte* channelName, uint attributeId, sbyte* value) {
+    return agu2121_SetAttributeViString(vi, channelName, attributeId, value);
   }
 
-  public static unsafe int CSharp_agu2121_GetAttributeViBoolean(uint jarg1, sbyte* jarg2, uint jarg3, ushort* jarg4) {
-    return agu2121_GetAttributeViBoolean(jarg1, jarg2, jarg3, jarg4);
+  public static unsafe int CSharp_agu2121_GetAttributeViBoolean(uint vi, sbyte* channelName, uint attributeId, ushort* value) {
+    return agu2121_GetAttributeViBoolean(vi, channelName, attributeId, value);
   }
 
-  public static unsafe int CSharp_agu2121_GetAttributeViInt32(uint jarg1, sbyte* jarg2, uint jarg3, int* jarg4) {
-    return agu2121_GetAttributeViInt32(jarg1, jarg2, jarg3, jarg4);
+  public static unsafe int CSharp_agu2121_GetAttributeViInt32(uint vi, sbyte* channelName, uint attributeId, int* value) {
+    return agu2121_GetAttributeViInt32(vi, channelName, attributeId, value);
   }
 
-  public static unsafe int CSharp_agu2121_GetAttributeViReal64(uint jarg1, sbyte* jarg2, uint jarg3, double* jarg4) {
-    return agu2121_GetAttributeViReal64(jarg1, jarg2, jarg3, jarg4);
+  public static unsafe int CSharp_agu2121_GetAttributeViReal64(uint vi, sbyte* channelName, uint attributeId, double* value) {
+    return agu2121_GetAttributeViReal64(vi, channelName, attributeId, value);
   }
 
-  public static unsafe int CSharp_agu2121_GetAttributeViSession(uint jarg1, sbyte* jarg2, uint jarg3, uint* jarg4) {
-    return agu2121_GetAttributeViSession(jarg1, jarg2, jarg3, jarg4);
+  public static unsafe int CSharp_agu2121_GetAttributeViSession(uint vi, sbyte* channelName, uint attributeId, uint* value) {
+    return agu2121_GetAttributeViSession(vi, channelName, attributeId, value);
   }
 
   /// <summary>
-  /// jarg4 must not exceed the real size of the jarg5 buffer.
+  /// bufferSize must not exceed the real size of the value buffer.
   /// </summary>
-  public static unsafe int CSharp_agu2121_GetAttributeViString(uint jarg1, sbyte* jarg2, uint jarg3, int jarg4, sbyte* jarg5) {
-    return agu2121_GetAttributeViString(jarg1, jarg2, jarg3, jarg4, jarg5);
+  public static unsafe int CSharp_agu2121_GetAttributeViString(uint vi, sbyte* channelName, uint attributeId, int bufferSize, sbyte* value) {
+    return agu2121_GetAttributeViString(vi, channelName, attributeId, bufferSize, value);
   }
 
-  public static unsafe int CSharp_agu2121_self_test(uint jarg1, short* jarg2, sbyte* jarg3) {
-    return agu2121_self_test(jarg1, jarg2, jarg3);
+  public static unsafe int CSharp_agu2121_self_test(uint vi, short* testResult, sbyte* testMessage) {
+    return agu2121_self_test(vi, testResult, testMessage);
   }
 
-  public static int CSharp_agu2121_reset(uint jarg1) {
-    return agu2121_reset(jarg1);
+  public static int CSharp_agu2121_reset(uint vi) {
+    return agu2121_reset(vi);
   }
 
-  public static int CSharp_agu2121_ResetWithDefaults(uint jarg1) {
-    return agu2121_ResetWithDefaults(jarg1);
+  public static int CSharp_agu2121_ResetWithDefaults(uint vi) {
+    return agu2121_ResetWithDefaults(vi);
   }
 
-  public static int CSharp_agu2121_Disable(uint jarg1) {
-    return agu2121_Disable(jarg1);
+  public static int CSharp_agu2121_Disable(uint vi) {
+    return agu2121_Disable(vi);
   }
 
-  public static unsafe int CSharp_agu2121_revision_query(uint jarg1, sbyte* jarg2, sbyte* jarg3) {
-    return agu2121_revision_query(jarg1, jarg2, jarg3);
+  public static unsafe int CSharp_agu2121_revision_query(uint vi, sbyte* driverRevision, sbyte* firmwareRevision) {
+    return agu2121_revision_query(vi, driverRevision, firmwareRevision);
   }
 
-  public static unsafe int CSharp_agu2121_error_query(uint jarg1, int* jarg2, sbyte* jarg3) {
-    return agu2121_error_query(jarg1, jarg2, jarg3);
+  public static unsafe int CSharp_agu2121_error_query(uint vi, int* errorCode, sbyte* errorMessage) {
+    return agu2121_error_query(vi, errorCode, errorMessage);
   }
 
-  public static unsafe int CSharp_agu2121_error_message(uint jarg1, int jarg2, sbyte* jarg3) {
-    return agu2121_error_message(jarg1, jarg2, jarg3);
+  public static unsafe int CSharp_agu2121_error_message(uint vi, int statusCode, sbyte* message) {
+    return agu2121_error_message(vi, statusCode, message);
   }
 
-  public static unsafe int CSharp_agu2121_GetError(uint jarg1, int* jarg2, int jarg3, sbyte* jarg4) {
-    return agu2121_GetError(jarg1, jarg2, jarg3, jarg4);
+  public static unsafe int CSharp_agu2121_GetError(uint vi, int* errorCode, int bufferSize, sbyte* description) {
+    return agu2121_GetError(vi, errorCode, bufferSize, description);
   }
 
-  public static int CSharp_agu2121_ClearError(uint jarg1) {
-    return agu2121_ClearError(jarg1);
+  public static int CSharp_agu2121_ClearError(uint vi) {
+    return agu2121_ClearError(vi);
   }
 
-  public static unsafe int CSharp_agu2121_LockSession(uint jarg1, ushort* jarg2) {
-    return agu2121_LockSession(jarg1, jarg2);
+  public static unsafe int CSharp_agu2121_LockSession(uint vi, ushort* callerHasLock) {
+    return agu2121_LockSession(vi, callerHasLock);
   }
 
-  public static unsafe int CSharp_agu2121_UnlockSession(uint jarg1, ushort* jarg2) {
-    return agu2121_UnlockSession(jarg1, jarg2);
+  public static unsafe int CSharp_agu2121_UnlockSession(uint vi, ushort* callerHasLock) {
+    return agu2121_UnlockSession(vi, callerHasLock);
   }
 
-  public static int CSharp_agu2121_InvalidateAllAttributes(uint jarg1) {
-    return agu2121_InvalidateAllAttributes(jarg1);
+  public static int CSharp_agu2121_InvalidateAllAttributes(uint vi) {
+    return agu2121_InvalidateAllAttributes(vi);
   }
 
   public static int CSharp_AGU2121_VAL_TMO_IMMEDIATE_get() {
@@ -732,7 +732,7 @@ internal class Module {
   }
 
   /// <summary>
-  /// Register selectors are the p1 argument of GetRegister and SetRegister.
+  /// Register selectors are the register argument of GetRegister and SetRegister.
   /// </summary>
   public static int CSharp_AGU2121_VAL_STATUS_REGISTER_STATUS_BYTE_get() {
     return 0;
@@ -743,7 +743,7 @@ internal class Module {
   }
 
   /// <summary>
-  /// Sub-register selectors are the p2 argument of GetRegister and SetRegister.
+  /// Sub-register selectors are the subRegister argument of GetRegister and SetRegister.
   /// </summary>
   public static int CSharp_AGU2121_VAL_STATUS_SUB_REGISTER_CONDITION_get() {
     return 0;
@@ -924,130 +924,130 @@ internal class Module {
     return 1450005;
   }
 
-  public static unsafe int CSharp_agu2121_WriteBit(uint jarg1, sbyte* jarg2, int jarg3, int jarg4) {
-    return agu2121_WriteBit(jarg1, jarg2, jarg3, jarg4);
+  public static unsafe int CSharp_agu2121_WriteBit(uint vi, sbyte* outputChannel, int bitIndex, int value) {
+    return agu2121_WriteBit(vi, outputChannel, bitIndex, value);
   }
 
-  public static unsafe int CSharp_agu2121_WriteByte(uint jarg1, sbyte* jarg2, int jarg3) {
-    return agu2121_WriteByte(jarg1, jarg2, jarg3);
+  public static unsafe int CSharp_agu2121_WriteByte(uint vi, sbyte* outputChannel, int value) {
+    return agu2121_WriteByte(vi, outputChannel, value);
   }
 
-  public static unsafe int CSharp_agu2121_WriteWord(uint jarg1, sbyte* jarg2, int jarg3) {
-    return agu2121_WriteWord(jarg1, jarg2, jarg3);
+  public static unsafe int CSharp_agu2121_WriteWord(uint vi, sbyte* outputChannel, int value) {
+    return agu2121_WriteWord(vi, outputChannel, value);
   }
 
-  public static unsafe int CSharp_agu2121_WriteLongWord(uint jarg1, sbyte* jarg2, int jarg3) {
-    return agu2121_WriteLongWord(jarg1, jarg2, jarg3);
+  public static unsafe int CSharp_agu2121_WriteLongWord(uint vi, sbyte* outputChannel, int value) {
+    return agu2121_WriteLongWord(vi, outputChannel, value);
   }
 
-  public static int CSharp_agu2121_ClearStatus(uint jarg1) {
-    return agu2121_ClearStatus(jarg1);
+  public static int CSharp_agu2121_ClearStatus(uint vi) {
+    return agu2121_ClearStatus(vi);
   }
 
-  public static int CSharp_agu2121_ConfigureServiceRequest(uint jarg1, int jarg2) {
-    return agu2121_ConfigureServiceRequest(jarg1, jarg2);
+  public static int CSharp_agu2121_ConfigureServiceRequest(uint vi, int reasons) {
+    return agu2121_ConfigureServiceRequest(vi, reasons);
   }
 
-  public static unsafe int CSharp_agu2121_GetRegister(uint jarg1, int jarg2, int jarg3, int* jarg4) {
-    return agu2121_GetRegister(jarg1, jarg2, jarg3, jarg4);
+  public static unsafe int CSharp_agu2121_GetRegister(uint vi, int register, int subRegister, int* value) {
+    return agu2121_GetRegister(vi, register, subRegister, value);
   }
 
-  public static int CSharp_agu2121_SetRegister(uint jarg1, int jarg2, int jarg3, int jarg4) {
-    return agu2121_SetRegister(jarg1, jarg2, jarg3, jarg4);
+  public static int CSharp_agu2121_SetRegister(uint vi, int register, int subRegister, int value) {
+    return agu2121_SetRegister(vi, register, subRegister, value);
   }
 
-  public static unsafe int CSharp_agu2121_QueryLastBit(uint jarg1, sbyte* jarg2, int jarg3, int* jarg4) {
-    return agu2121_QueryLastBit(jarg1, jarg2, jarg3, jarg4);
+  public static unsafe int CSharp_agu2121_QueryLastBit(uint vi, sbyte* outputChannel, int bitIndex, int* value) {
+    return agu2121_QueryLastBit(vi, outputChannel, bitIndex, value);
   }
 
-  public static unsafe int CSharp_agu2121_QueryLastByte(uint jarg1, sbyte* jarg2, int* jarg3) {
-    return agu2121_QueryLastByte(jarg1, jarg2, jarg3);
+  public static unsafe int CSharp_agu2121_QueryLastByte(uint vi, sbyte* outputChannel, int* value) {
+    return agu2121_QueryLastByte(vi, outputChannel, value);
   }
 
-  public static unsafe int CSharp_agu2121_QueryLastWord(uint jarg1, sbyte* jarg2, int* jarg3) {
-    return agu2121_QueryLastWord(jarg1, jarg2, jarg3);
+  public static unsafe int CSharp_agu2121_QueryLastWord(uint vi, sbyte* outputChannel, int* value) {
+    return agu2121_QueryLastWord(vi, outputChannel, value);
   }
 
-  public static unsafe int CSharp_agu2121_QueryLastLongWord(uint jarg1, sbyte* jarg2, int* jarg3) {
-    return agu2121_QueryLastLongWord(jarg1, jarg2, jarg3);
+  public static unsafe int CSharp_agu2121_QueryLastLongWord(uint vi, sbyte* outputChannel, int* value) {
+    return agu2121_QueryLastLongWord(vi, outputChannel, value);
   }
 
-  public static unsafe int CSharp_agu2121_ReadBit(uint jarg1, sbyte* jarg2, int jarg3, int* jarg4) {
-    return agu2121_ReadBit(jarg1, jarg2, jarg3, jarg4);
+  public static unsafe int CSharp_agu2121_ReadBit(uint vi, sbyte* inputChannel, int bitIndex, int* value) {
+    return agu2121_ReadBit(vi, inputChannel, bitIndex, value);
   }
 
-  public static unsafe int CSharp_agu2121_ReadByte(uint jarg1, sbyte* jarg2, int* jarg3) {
-    return agu2121_ReadByte(jarg1, jarg2, jarg3);
+  public static unsafe int CSharp_agu2121_ReadByte(uint vi, sbyte* inputChannel, int* value) {
+    return agu2121_ReadByte(vi, inputChannel, value);
   }
 
-  public static unsafe int CSharp_agu2121_ReadWord(uint jarg1, sbyte* jarg2, int* jarg3) {
-    return agu2121_ReadWord(jarg1, jarg2, jarg3);
+  public static unsafe int CSharp_agu2121_ReadWord(uint vi, sbyte* inputChannel, int* value) {
+    return agu2121_ReadWord(vi, inputChannel, value);
   }
 
-  public static unsafe int CSharp_agu2121_ReadLongWord(uint jarg1, sbyte* jarg2, int* jarg3) {
-    return agu2121_ReadLongWord(jarg1, jarg2, jarg3);
+  public static unsafe int CSharp_agu2121_ReadLongWord(uint vi, sbyte* inputChannel, int* value) {
+    return agu2121_ReadLongWord(vi, inputChannel, value);
   }
 
-  public static unsafe int CSharp_agu2121_ConfigureDigitalFilterInterval(uint jarg1, sbyte* jarg2, double jarg3) {
-    return agu2121_ConfigureDigitalFilterInterval(jarg1, jarg2, jarg3);
+  public static unsafe int CSharp_agu2121_ConfigureDigitalFilterInterval(uint vi, sbyte* inputChannel, double interval) {
+    return agu2121_ConfigureDigitalFilterInterval(vi, inputChannel, interval);
   }
 
-  public static unsafe int CSharp_agu2121_ConfigureDigitalFilterEnabled(uint jarg1, sbyte* jarg2, ushort jarg3) {
-    return agu2121_ConfigureDigitalFilterEnabled(jarg1, jarg2, jarg3);
+  public static unsafe int CSharp_agu2121_ConfigureDigitalFilterEnabled(uint vi, sbyte* inputChannel, ushort enabled) {
+    return agu2121_ConfigureDigitalFilterEnabled(vi, inputChannel, enabled);
   }
 
-  public static unsafe int CSharp_agu2121_ConfigureEdgeDetection(uint jarg1, sbyte* jarg2, int jarg3, int jarg4) {
-    return agu2121_ConfigureEdgeDetection(jarg1, jarg2, jarg3, jarg4);
+  public static unsafe int CSharp_agu2121_ConfigureEdgeDetection(uint vi, sbyte* inputChannel, int positiveMask, int negativeMask) {
+    return agu2121_ConfigureEdgeDetection(vi, inputChannel, positiveMask, negativeMask);
   }
 
-  public static unsafe int CSharp_agu2121_ConfigureEdgeDetectionEnabled(uint jarg1, sbyte* jarg2, ushort jarg3) {
-    return agu2121_ConfigureEdgeDetectionEnabled(jarg1, jarg2, jarg3);
+  public static unsafe int CSharp_agu2121_ConfigureEdgeDetectionEnabled(uint vi, sbyte* inputChannel, ushort enabled) {
+    return agu2121_ConfigureEdgeDetectionEnabled(vi, inputChannel, enabled);
   }
 
-  public static unsafe int CSharp_agu2121_ConfigurePowerupState(uint jarg1, sbyte* jarg2, int jarg3) {
-    return agu2121_ConfigurePowerupState(jarg1, jarg2, jarg3);
+  public static unsafe int CSharp_agu2121_ConfigurePowerupState(uint vi, sbyte* outputChannel, int state) {
+    return agu2121_ConfigurePowerupState(vi, outputChannel, state);
   }
 
-  public static unsafe int CSharp_agu2121_ConfigureWatchdogState(uint jarg1, sbyte* jarg2, int jarg3) {
-    return agu2121_ConfigureWatchdogState(jarg1, jarg2, jarg3);
+  public static unsafe int CSharp_agu2121_ConfigureWatchdogState(uint vi, sbyte* outputChannel, int state) {
+    return agu2121_ConfigureWatchdogState(vi, outputChannel, state);
   }
 
-  public static unsafe int CSharp_agu2121_ConfigureWatchdogTimeout(uint jarg1, sbyte* jarg2, double jarg3) {
-    return agu2121_ConfigureWatchdogTimeout(jarg1, jarg2, jarg3);
+  public static unsafe int CSharp_agu2121_ConfigureWatchdogTimeout(uint vi, sbyte* outputChannel, double timeout) {
+    return agu2121_ConfigureWatchdogTimeout(vi, outputChannel, timeout);
   }
 
-  public static unsafe int CSharp_agu2121_ConfigureWatchdogEnabled(uint jarg1, sbyte* jarg2, ushort jarg3) {
-    return agu2121_ConfigureWatchdogEnabled(jarg1, jarg2, jarg3);
+  public static unsafe int CSharp_agu2121_ConfigureWatchdogEnabled(uint vi, sbyte* outputChannel, ushort enabled) {
+    return agu2121_ConfigureWatchdogEnabled(vi, outputChannel, enabled);
   }
 
-  public static unsafe int CSharp_agu2121_ResetWatchdog(uint jarg1, sbyte* jarg2) {
-    return agu2121_ResetWatchdog(jarg1, jarg2);
+  public static unsafe int CSharp_agu2121_ResetWatchdog(uint vi, sbyte* outputChannel) {
+    return agu2121_ResetWatchdog(vi, outputChannel);
   }
 
-  public static int CSharp_agu2121_AbortWaitForEdgeDetectionEvent(uint jarg1) {
-    return agu2121_AbortWaitForEdgeDetectionEvent(jarg1);
+  public static int CSharp_agu2121_AbortWaitForEdgeDetectionEvent(uint vi) {
+    return agu2121_AbortWaitForEdgeDetectionEvent(vi);
   }
 
   /// <summary>
   /// A timeout comes back as a positive warning code, not as a negative error.
   /// </summary>
-  public static unsafe int CSharp_agu2121_WaitForEdgeDetectionEvent(uint jarg1, int jarg2, int jarg3, int* jarg4, int* jarg5) {
-    return agu2121_WaitForEdgeDetectionEvent(jarg1, jarg2, jarg3, jarg4, jarg5);
+  public static unsafe int CSharp_agu2121_WaitForEdgeDetectionEvent(uint vi, int maxTimeMilliseconds, int arraySize, int* results, int* actualSize) {
+    return agu2121_WaitForEdgeDetectionEvent(vi, maxTimeMilliseconds, arraySize, results, actualSize);
   }
 
-  public static unsafe int CSharp_agu2121_GetInputChannelName(uint jarg1, int jarg2, int jarg3, sbyte* jarg4) {
-    return agu2121_GetInputChannelName(jarg1, jarg2, jarg3, jarg4);
+  public static unsafe int CSharp_agu2121_GetInputChannelName(uint vi, int index, int bufferSize, sbyte* name) {
+    return agu2121_GetInputChannelName(vi, index, bufferSize, name);
   }
 
-  public static unsafe int CSharp_agu2121_GetOutputChannelName(uint jarg1, int jarg2, int jarg3, sbyte* jarg4) {
-    return agu2121_GetOutputChannelName(jarg1, jarg2, jarg3, jarg4);
+  public static unsafe int CSharp_agu2121_GetOutputChannelName(uint vi, int index, int bufferSize, sbyte* name) {
+    return agu2121_GetOutputChannelName(vi, index, bufferSize, name);
   }
 
-  public static unsafe int CSharp_agu2121_WriteInstrumentData(uint jarg1, sbyte* jarg2) {
-    return agu2121_WriteInstrumentData(jarg1, jarg2);
+  public static unsafe int CSharp_agu2121_WriteInstrumentData(uint vi, sbyte* command) {
+    return agu2121_WriteInstrumentData(vi, command);
   }
 
-  public static unsafe int CSharp_agu2121_ReadInstrumentData(uint jarg1, int jarg2, sbyte* jarg3, int* jarg4) {
-    return agu2121_ReadInstrumentData(jarg1, jarg2, jarg3, jarg4);
+  public static unsafe int CSharp_agu2121_ReadInstrumentData(uint vi, int bufferSize, sbyte* buffer, int* actualSize) {
+    return agu2121_ReadInstrumentData(vi, bufferSize, buffer, actualSize);
   }
 }
